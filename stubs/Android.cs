@@ -18,7 +18,6 @@ namespace Android.App
             return (T)mViews[id];
         }
         public void Finish() => Console.WriteLine(GetType().Name + " finished");
-
         static void Main()
         {
             var activity = new LandeTro.MainActivity();
@@ -44,6 +43,7 @@ namespace Android.Support.V7.App { public class AppCompatActivity : Android.App.
 namespace Android.OS
 {
     public class Bundle { }
+
     public static class Process
     {
         public static int MyPid() => Environment.ProcessId;
@@ -77,6 +77,7 @@ namespace Android.Net { }
 namespace Android.Webkit
 {
     public class WebChromeClient { }
+
     public class WebSettings
     {
         public bool JavaScriptCanOpenWindowsAutomatically, JavaScriptEnabled;
@@ -103,14 +104,12 @@ namespace Android.Webkit
             mHistory.Push(url);
             sPending = Load;
         }
-
         public bool CanGoBack() => mHistory.Count > 1;
         public void GoBack()
         {
             mHistory.Pop();
             sPending = Load;
         }
-
         void Load()
         {
             sPending = null;
