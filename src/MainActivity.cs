@@ -51,8 +51,12 @@ namespace LandeTro
 
         public override bool OnKeyDown(Keycode keyCode, KeyEvent e)
         {
-            // History is walked back one page per key press. With no history left, the activity
+            // History is walked back one page per Back press. With no history left, the activity
             // closes and its whole process is ended.
+            if (keyCode != Keycode.Back)
+            {
+                return base.OnKeyDown(keyCode, e);
+            }
             if (mWebView.CanGoBack())
             {
                 mWebView.GoBack();

@@ -12,11 +12,7 @@ namespace Android.App
         public virtual bool OnKeyDown(Keycode keyCode, KeyEvent e) => false;
         public virtual void OnBackPressed() { }
         public void SetContentView(int layoutResID) { }
-        public T FindViewById<T>(int id) where T : View, new()
-        {
-            mViews.TryAdd(id, new T());
-            return (T)mViews[id];
-        }
+        public T FindViewById<T>(int id) where T : View, new() => (T)(mViews.GetValueOrDefault(id) ?? (mViews[id] = new T()));
         public void Finish() => Console.WriteLine(GetType().Name + " finished");
         static void Main()
         {
@@ -26,7 +22,7 @@ namespace Android.App
             {
                 if (line == "Back")
                 {
-                    activity.OnKeyDown(Keycode.Back, new KeyEvent());
+                    activity.OnKeyDown(Keycode.Back, null);
                 }
                 else if (line != "")
                 {
@@ -92,7 +88,6 @@ namespace Android.Webkit
 
     public class WebView : View
     {
-        // Run by the main loop after the app's call returns.
         internal static Action sPending;
         Stack<string> mHistory = new();
         WebViewClient mClient;
